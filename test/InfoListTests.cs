@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Text.Json;
 using System.Threading.Tasks;
 using Xunit;
@@ -19,7 +20,7 @@ namespace Zalvotia.Ics.BeamInfoManagement.Web.Tests
             { "ConstructionUnit", "construction-unit" },
         };
 
-        private static Task<System.Net.Http.HttpResponseMessage> CreateAsync(TestApp app, string page, string name, string remark)
+        private static Task<HttpResponseMessage> CreateAsync(TestApp app, string page, string name, string remark)
         {
             return app.PostModalAsync($"/BeamInfoManagement/Infos/{page}/CreateModal",
                 new Dictionary<string, string> { ["ViewModel.Name"] = name, ["ViewModel.Remark"] = remark });
