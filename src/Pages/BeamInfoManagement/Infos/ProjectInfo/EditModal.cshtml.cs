@@ -33,7 +33,7 @@ namespace Zalvotia.Ics.BeamInfoManagement.Web.Pages.BeamInfoManagement.Infos.Pro
 
         public virtual async Task OnGetAsync()
         {
-        var dto = await _service.GetAsync(Id);
+            var dto = await _service.GetAsync(Id);
             ViewModel = ObjectMapper.Map<ProjectInfoDto, CreateEditProjectInfoViewModel>(dto);
         }
 

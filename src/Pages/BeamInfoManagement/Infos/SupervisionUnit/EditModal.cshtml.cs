@@ -36,7 +36,7 @@ namespace Zalvotia.Ics.BeamInfoManagement.Web.Pages.BeamInfoManagement.Infos.Sup
         /// </summary>
         public virtual async Task OnGetAsync()
         {
-        var dto = await _service.GetAsync(Id);
+            var dto = await _service.GetAsync(Id);
             ViewModel = ObjectMapper.Map<SupervisionUnitDto, CreateEditSupervisionUnitViewModel>(dto);
         }
 
