@@ -14,7 +14,7 @@ namespace Zalvotia.Ics.BeamInfoManagement.Web.Pages.BeamInfoManagement.Infos.Bea
         /// <summary>
         /// Small gives a compact input. The display key is shared with the create/edit form's name.
         /// </summary>
-        [FormControlSize(Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form.AbpFormControlSize.Small)]
+        [FormControlSize(AbpFormControlSize.Small)]
         [Display(Name = "BeamTypeName")]
         public string Name { get; set; }
     }

@@ -15,7 +15,7 @@ namespace Zalvotia.Ics.BeamInfoManagement.Web.Pages.BeamInfoManagement.Infos.Con
         /// Small gives a compact input for the filter bar. The display key is the one the
         /// create/edit form uses for its name.
         /// </summary>
-        [FormControlSize(Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form.AbpFormControlSize.Small)]
+        [FormControlSize(AbpFormControlSize.Small)]
         [Display(Name = "ConcreteStrengthName")]
         public string Name { get; set; }
     }
